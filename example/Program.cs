@@ -8,6 +8,8 @@ var map = new Map();
 var cell = 0;
 foreach (var def in DefDatabase.AllDefs.Values.OfType<ThingDef>())
     GenSpawn.Spawn(ThingMaker.MakeThing(def), new(10 * cell++, 0), map, new());
+map.Tick();
+map.Reload();
 for (var tick = 0; tick < 361; tick++) map.Tick();
 foreach (var pawn in map.things.OfType<Pawn>().ToList())
 {

@@ -1,5 +1,4 @@
-// Stands in for the game, which can't be had here: only what the mod and its start call, on a map
-// that writes down the sounds and explosions it would show.
+// Stands in for the game, which can't be had here: only what the mod and its start call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -25,7 +24,7 @@ public static class SoundDefOf { public static SoundDef Bombardment_PreImpact = 
 public static class MentalStateDefOf { public static MentalStateDef Manhunter = new() { defName = "Manhunter" }; }
 public static class RulePackDefOf { public static RulePackDef Transition_DiedExplosive = new() { defName = "Transition_DiedExplosive" }; }
 
-public record struct IntVec3(int x, int z) { public override string ToString() => $"({x}, {z})"; }
+public record struct IntVec3(int x, int z);
 public struct Rot4 { }
 public record struct TargetInfo(IntVec3 Cell, Map Map);
 
@@ -35,6 +34,15 @@ public class Map
     public List<string> log = new();
 
     public void Tick() { foreach (var thing in things.ToList()) thing.Tick(); }
+
+    // A save loaded again: each thing anew from its def, with only what its comps save.
+    public void Reload()
+    {
+        things.ForEach(t => t.comps.ForEach(c => c.PostExposeData()));
+        Scribe_Values.loading = true;
+        foreach (var t in things.ToList()) { t.Destroy(); GenSpawn.Spawn(ThingMaker.MakeThing(t.def), t.Position, this, t.Rotation).comps.ForEach(c => c.PostExposeData()); }
+        Scribe_Values.loading = false;
+    }
 }
 
 public class Thing
@@ -53,12 +61,21 @@ public class ThingComp
 {
     public Thing parent;
     public virtual void CompTick() { }
+    public virtual void PostExposeData() { }
+}
+
+// Values load back in the order they were saved.
+public static class Scribe_Values
+{
+    public static Queue<object> saved = new();
+    public static bool loading;
+    public static void Look<T>(ref T value, string label, T defaultValue = default) { if (loading) value = (T)saved.Dequeue(); else saved.Enqueue(value); }
 }
 
 public class MentalStateHandler
 {
     public MentalStateDef CurStateDef;
-    public bool TryStartMentalState(MentalStateDef def) { CurStateDef = def; return true; }
+    public void TryStartMentalState(MentalStateDef def) => CurStateDef = def;
 }
 
 public class Pawn_MindState { public MentalStateHandler mentalStateHandler = new(); }
@@ -67,13 +84,11 @@ public class Pawn : Thing
 {
     public Pawn_MindState mindState = new();
 
-    // Leaves the corpse on the map and hands it to the race's death action.
     public void Kill()
     {
-        var corpse = new Corpse { def = new() { defName = "Corpse_" + def.defName }, InnerPawn = this };
-        var map = Map;
+        var corpse = new Corpse { InnerPawn = this };
+        GenSpawn.Spawn(corpse, Position, Map, Rotation);
         Destroy();
-        GenSpawn.Spawn(corpse, Position, map, Rotation);
         ((DeathActionWorker)Activator.CreateInstance(def.race.deathActionWorkerClass)).PawnDied(corpse);
     }
 }
@@ -96,7 +111,6 @@ public abstract class DeathActionWorker
 
 public static class ThingMaker
 {
-    // An instance of the def's thingClass with one comp per CompProperties, of its compClass.
     public static Thing MakeThing(ThingDef def)
     {
         var thing = (Thing)Activator.CreateInstance(def.thingClass);
@@ -112,11 +126,7 @@ public static class PawnGenerator { public static Pawn GeneratePawn(PawnKindDef 
 public static class GenSpawn
 {
     public static Thing Spawn(Thing thing, IntVec3 cell, Map map, Rot4 rot)
-    {
-        (thing.Position, thing.Map, thing.Rotation) = (cell, map, rot);
-        map.things.Add(thing);
-        return thing;
-    }
+    { (thing.Position, thing.Map, thing.Rotation) = (cell, map, rot); map.things.Add(thing); return thing; }
 }
 
 public static class GenExplosion
@@ -132,14 +142,10 @@ public static class CellFinder
 
     // Every cell is walkable here.
     public static IntVec3 RandomClosewalkCellNear(IntVec3 root, Map map, int radius)
-    {
-        int x, z;
-        do { x = Rand.Next(-radius, radius + 1); z = Rand.Next(-radius, radius + 1); } while (x * x + z * z > radius * radius);
-        return new(root.x + x, root.z + z);
-    }
+        => new(root.x + Rand.Next(-radius, radius + 1), root.z + Rand.Next(-radius, radius + 1));
 }
 
-// Loads the mod's def file in the game's XML format, then binds the mod's [DefOf] classes.
+// Loads the mod's defs in the game's XML format, then binds its [DefOf] classes.
 public static class DefDatabase
 {
     public static readonly Dictionary<string, Def> AllDefs = new();
@@ -151,19 +157,14 @@ public static class DefDatabase
         var doc = new XmlDocument();
         doc.Load(file);
         foreach (XmlElement e in doc.DocumentElement.SelectNodes("*"))
-        {
-            var def = (Def)Fill(e, Find(e.Name));
-            AllDefs[def.defName] = def;
-        }
+            AllDefs[e["defName"].InnerText] = (Def)Fill(e, Find(e.Name));
         foreach (var type in mod.GetTypes().Where(t => t.IsDefined(typeof(DefOf))))
             foreach (var field in type.GetFields()) field.SetValue(null, AllDefs[field.Name]);
     }
 
-    // By full name, or by name alone for the game's own types.
     private static Type Find(string name) => new[] { mod, typeof(Def).Assembly }.SelectMany(a => a.GetTypes())
         .First(t => t.FullName == name || t.FullName == "Verse." + name);
 
-    // Child elements are fields by name, <li> the items of a list; a Class attribute names a subclass.
     private static object Fill(XmlElement e, Type type)
     {
         if (e.HasAttribute("Class")) type = Find(e.GetAttribute("Class"));
@@ -174,7 +175,6 @@ public static class DefDatabase
         return obj;
     }
 
-    // A type, a def named above, text, else a nested object.
     private static object Read(XmlElement e, Type type) =>
         type == typeof(Type) ? Find(e.InnerText) : typeof(Def).IsAssignableFrom(type) ? AllDefs[e.InnerText]
         : type == typeof(string) ? e.InnerText : Fill(e, type);

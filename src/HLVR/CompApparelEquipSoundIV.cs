@@ -10,14 +10,18 @@ internal class ApparelEquipSoundIV : ThingComp
     public override void CompTick()
     {
         base.CompTick();
-        // The flag is not saved, so the sound plays once per load, on the first tick this comp
-        // gets.
         if (!PlayedSoundOnce)
         {
             var soundEquipIV = HLVRDefOf.HEV_EquipIV;
             soundEquipIV.PlayOneShot(new TargetInfo(parent.Position, parent.Map));
             PlayedSoundOnce = true;
         }
+    }
+
+    public override void PostExposeData()
+    {
+        base.PostExposeData();
+        Scribe_Values.Look(ref PlayedSoundOnce, "PlayedSoundOnce");
     }
 }
 

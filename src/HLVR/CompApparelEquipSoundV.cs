@@ -10,14 +10,18 @@ internal class ApparelEquipSoundV : ThingComp
     public override void CompTick()
     {
         base.CompTick();
-        // Not saved either: the sound replays after each load, on the comp's first tick, not on
-        // equip.
         if (!PlayedSoundOnce)
         {
             var soundEquipValve = HLVRDefOf.HEV_EquipValve;
             soundEquipValve.PlayOneShot(new TargetInfo(parent.Position, parent.Map));
             PlayedSoundOnce = true;
         }
+    }
+
+    public override void PostExposeData()
+    {
+        base.PostExposeData();
+        Scribe_Values.Look(ref PlayedSoundOnce, "PlayedSoundOnce");
     }
 }
 

@@ -17,4 +17,10 @@ public class CompInitialManhunter : ThingComp
             addManhunterOnce = false;
         }
     }
+
+    public override void PostExposeData()
+    {
+        base.PostExposeData();
+        Scribe_Values.Look(ref addManhunterOnce, "addManhunterOnce", true);
+    }
 }

@@ -12,8 +12,7 @@ internal class ApparelEquipSoundIV : ThingComp
         base.CompTick();
         if (!PlayedSoundOnce)
         {
-            var soundEquipIV = HLVRDefOf.HEV_EquipIV;
-            soundEquipIV.PlayOneShot(new TargetInfo(parent.Position, parent.Map));
+            HLVRDefOf.HEV_EquipIV.PlayOneShot(new TargetInfo(parent.Position, parent.Map));
             PlayedSoundOnce = true;
         }
     }

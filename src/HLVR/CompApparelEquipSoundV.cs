@@ -12,8 +12,7 @@ internal class ApparelEquipSoundV : ThingComp
         base.CompTick();
         if (!PlayedSoundOnce)
         {
-            var soundEquipValve = HLVRDefOf.HEV_EquipValve;
-            soundEquipValve.PlayOneShot(new TargetInfo(parent.Position, parent.Map));
+            HLVRDefOf.HEV_EquipValve.PlayOneShot(new TargetInfo(parent.Position, parent.Map));
             PlayedSoundOnce = true;
         }
     }

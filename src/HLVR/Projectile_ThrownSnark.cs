@@ -9,9 +9,8 @@ public class Projectile_ThrownSnark : Bullet
 
     protected override void Impact(Thing hitThing)
     {
-        var intVec = Position;
         var snark = PawnGenerator.GeneratePawn(HLVRDefOf.Monster_Snark);
-        GenSpawn.Spawn(snark, intVec, Map, Rotation);
+        GenSpawn.Spawn(snark, Position, Map, Rotation);
         Destroy();
     }
 }

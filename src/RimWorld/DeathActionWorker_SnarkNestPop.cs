@@ -18,8 +18,8 @@ public class DeathActionWorker_SnarkNestPop : DeathActionWorker
         for (var i = 0; i <= 8; i++)
         {
             var snark = PawnGenerator.GeneratePawn(HLVR.HLVRDefOf.Monster_Snark);
-            var intVec3 = CellFinder.RandomClosewalkCellNear(corpse.Position, corpse.Map, 2);
-            GenSpawn.Spawn(snark, intVec3, corpse.Map, corpse.Rotation);
+            var cell = CellFinder.RandomClosewalkCellNear(corpse.Position, corpse.Map, 2);
+            GenSpawn.Spawn(snark, cell, corpse.Map, corpse.Rotation);
         }
 
         corpse.Destroy();

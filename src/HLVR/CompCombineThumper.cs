@@ -15,7 +15,7 @@ internal class CompCombineThumper : ThingComp
         base.CompTick();
         // The first blast comes on the 181st tick, then every 180, since the counter restarts at
         // 1.
-        if (!(ThumpCounter < ThumpInterval))
+        if (ThumpCounter >= ThumpInterval)
         {
             GenExplosion.DoExplosion(parent.Position, parent.Map, 5, DamageDefOf.Smoke, parent,
                                      -1, -1f, SoundDefOf.Bombardment_PreImpact);
